@@ -1,0 +1,18 @@
+namespace DalnoMex.Service.Clients
+{
+    using System.Runtime.Serialization;
+
+    using Shared.Interfaces;
+
+    using Shared;
+
+    [DataContract]
+    public class ClientResponse : ServiceResponse
+    {
+        /// <summary>
+        /// Set only when verification passes; otherwise left null.
+        /// </summary>
+        [DataMember]
+        public IClient VerifiedClient { get; set; }
+    }
+}

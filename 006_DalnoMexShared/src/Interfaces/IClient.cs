@@ -1,0 +1,13 @@
+using System;
+
+namespace DalnoMex.Shared.Interfaces
+{
+    public interface IClient
+    {
+        int ClientId { get; set; }
+        string Name { get; set; }
+        Guid License { get; set; }
+        DateTime ActivateDate { get; set; }
+        DateTime? DeactivateDate { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System.Data.Objects;
+
+namespace DalnoMex.Shared.Interfaces
+{
+    public interface IUnitOfWork
+    {
+        ObjectContext Context { get; }
+    }
+}
