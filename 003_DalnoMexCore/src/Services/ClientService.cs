@@ -38,11 +38,11 @@ namespace DalnoMex.Core.Services
             if (isAdding)
             {
                 // The new client is both the entry's client and, by id, its affected object.
-                audit.SaveAuditEvent(Shared.Enums.AuditEventType.ClientAdded, client, "Added new client with license '" + client.License.ToString() + "'", client.ClientId);
+                audit.SaveAuditEvent(Shared.Enums.AuditEventType.CreateClientEvent, client, "Added new client with license '" + client.License.ToString() + "'", client.ClientId);
             }
             else
             {
-                audit.SaveAuditEvent(Shared.Enums.AuditEventType.ClientUpdated, client, "Updated client", client.ClientId);
+                audit.SaveAuditEvent(Shared.Enums.AuditEventType.UpdateClientEvent, client, "Updated client", client.ClientId);
             }
 
             return client;

@@ -53,8 +53,8 @@ namespace DalnoMex.Core.Services
             user.Validate();
             var repo = CoreContainer.ResolveNew<IUserRepository>();
 
-            // Checked before the commit so a first save logs UserAdded; afterwards the user always
-            // exists.
+            // Checked before the commit so a first save logs CreateUserEvent; afterwards the user
+            // always exists.
             bool isAdding = repo.FetchUserById(user.UserId) == null;
 
             // The returned user carries the id assigned on insert, which the audit entry records.
@@ -64,11 +64,11 @@ namespace DalnoMex.Core.Services
 
             if (isAdding)
             {
-                audit.SaveAuditEvent(Shared.Enums.AuditEventType.UserAdded, user.Client, "Added new user with username '" + user.Username + "'", user.UserId);
+                audit.SaveAuditEvent(Shared.Enums.AuditEventType.CreateUserEvent, user.Client, "Added new user with username '" + user.Username + "'", user.UserId);
             }
             else
             {
-                audit.SaveAuditEvent(Shared.Enums.AuditEventType.UserUpdated, user.Client, "Updated user", user.UserId);
+                audit.SaveAuditEvent(Shared.Enums.AuditEventType.UpdateUserEvent, user.Client, "Updated user", user.UserId);
             }
 
             return user;

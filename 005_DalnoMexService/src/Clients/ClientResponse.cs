@@ -2,7 +2,7 @@ namespace DalnoMex.Service.Clients
 {
     using System.Runtime.Serialization;
 
-    using Shared.Interfaces;
+    using DalnoMex.Shared.Interfaces;
 
     using Shared;
 

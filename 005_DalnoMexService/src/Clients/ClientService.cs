@@ -2,7 +2,7 @@ namespace DalnoMex.Service.Clients
 {
     using Core.Services;
 
-    using Shared.Interfaces;
+    using DalnoMex.Shared.Interfaces;
 
     internal class ClientService : IClientService
     {
