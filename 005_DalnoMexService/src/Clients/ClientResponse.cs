@@ -6,7 +6,11 @@ namespace DalnoMex.Service.Clients
 
     using Shared;
 
+    using Core.Objects;
+
+    // Names the IClient implementation that VerifiedClient carries, so the serializer accepts it.
     [DataContract]
+    [KnownType(typeof(ClientInfo))]
     public class ClientResponse : ServiceResponse
     {
         /// <summary>
