@@ -51,9 +51,9 @@ namespace DalnoMex.Tests
         public void GetClients_OnlyActiveLeavesOutExpiredAndNotYetActive()
         {
             var service = new ClientService();
-            IClient active = SaveClient("Active", DateTime.UtcNow.AddDays(-1), DateTime.UtcNow.AddDays(1));
-            IClient expired = SaveClient("Expired", DateTime.UtcNow.AddDays(-10), DateTime.UtcNow.AddDays(-1));
-            IClient ahead = SaveClient("Ahead", DateTime.UtcNow.AddDays(5), null);
+            IClient active = SaveClient("Active", DateTime.UtcNow.AddMinutes(-1), DateTime.UtcNow.AddMinutes(1));
+            IClient expired = SaveClient("Expired", DateTime.UtcNow.AddDays(-10), DateTime.UtcNow.AddMinutes(-1));
+            IClient ahead = SaveClient("Ahead", DateTime.UtcNow.AddMinutes(1), null);
 
             var onlyActive = service.GetClients(true).Select(x => x.ClientId).ToList();
             var all = service.GetClients(false).Select(x => x.ClientId).ToList();
