@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Concurrent;
 using System.Linq;
+using System.Threading;
 using DalnoMex.Core.Objects;
 using DalnoMex.Core.Services;
 using DalnoMex.Data.Model;
@@ -35,6 +37,34 @@ namespace DalnoMex.Tests
             var update = Assert.Single(DatabaseFixture.AuditEventsFor("UpdateClientEvent", client.ClientId));
             Assert.Equal("Updated client", update.Information);
             Assert.Equal("Logged again", service.GetClientByLicense(client.License).Name);
+        }
+
+        [Fact]
+        public void SaveClient_ThreadsSavingAtOnceEachGetTheirOwnClients()
+        {
+            // The model's metadata is loaded once, before the threads start.
+            SaveClient("Before the threads", DateTime.UtcNow, null);
+            var errors = new ConcurrentQueue<Exception>();
+            var threads = Enumerable.Range(0, 4).Select(n => new Thread(() =>
+            {
+                try
+                {
+                    for (int i = 0; i < 10; i++)
+                    {
+                        IClient client = SaveClient("Thread " + n, DateTime.UtcNow, null);
+                        Assert.Equal(client.ClientId, new ClientService().GetClientByLicense(client.License).ClientId);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    errors.Enqueue(ex);
+                }
+            })).ToList();
+
+            threads.ForEach(x => x.Start());
+            threads.ForEach(x => x.Join());
+
+            Assert.Empty(errors);
         }
 
         [Fact]

@@ -11,7 +11,7 @@ namespace DalnoMex.Tests
 {
     /// <summary>
     /// Makes a fresh SQLite database from the shipped DalnoMexModel.sql before the first context is
-    /// built; the process-wide shared context then uses it for every test of the collection.
+    /// built; the shared contexts then use it for every test of the collection.
     /// </summary>
     public class DatabaseFixture
     {

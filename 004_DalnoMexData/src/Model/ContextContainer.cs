@@ -1,11 +1,13 @@
 namespace DalnoMex.Data.Model
 {
     /// <summary>
-    /// Holds one DalnoMexModelContainer that is shared by every repository in the process.
+    /// Holds one DalnoMexModelContainer for each thread, shared by every repository on that thread;
+    /// a context must not be used by two threads at once.
     /// </summary>
     internal sealed class ContextContainer
     {
         private static object _lock = new object();
+        [System.ThreadStatic]
         protected static DalnoMexModelContainer _context = null;
 
         public static DalnoMexModelContainer Instance
@@ -18,8 +20,8 @@ namespace DalnoMex.Data.Model
 
         private static DalnoMexModelContainer GetContext()
         {
-            // The lock stops two threads that arrive at the same time from each creating a
-            // context. The context itself is still shared by every caller afterwards.
+            // The field is per thread, so each thread creates its own context on first use and
+            // shares it with every caller on that thread afterwards.
             lock (_lock)
             {
                 if (_context == null)

@@ -10,7 +10,7 @@ namespace DalnoMex.Data.Repository
     #region Derived
 
     /// <summary>
-    /// Repository for audit events, working on the single shared context from ContextContainer so
+    /// Repository for audit events, working on its thread's shared context from ContextContainer so
     /// that every change made through it is saved by the same SaveChanges.
     /// </summary>
     internal class AuditRepository : DalnoMex.Shared.Interfaces.IAuditRepository
@@ -60,7 +60,7 @@ namespace DalnoMex.Data.Repository
         }
 
         /// <summary>
-        /// Field initializer, so each instance takes the shared context when it is constructed.
+        /// Field initializer, so each instance takes its thread's shared context when it is constructed.
         /// </summary>
         private DalnoMexModelContainer context = ContextContainer.Instance;
     }

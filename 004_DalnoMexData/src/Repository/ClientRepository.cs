@@ -10,7 +10,7 @@ namespace DalnoMex.Data.Repository
     #region Derived
 
     /// <summary>
-    /// Client repository working on the single shared context from ContextContainer.
+    /// Client repository working on its thread's shared context from ContextContainer.
     /// </summary>
     public class ClientRepository : DalnoMex.Shared.Interfaces.IClientRepository
     {

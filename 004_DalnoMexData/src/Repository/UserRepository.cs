@@ -8,7 +8,7 @@ namespace DalnoMex.Data.Repository
     #region Derived
 
     /// <summary>
-    /// User repository working on the single shared context from ContextContainer. A null clientId
+    /// User repository working on its thread's shared context from ContextContainer. A null clientId
     /// means the users that belong to no client, such as the system account.
     /// </summary>
     public class UserRepository : DalnoMex.Shared.Interfaces.IUserRepository
