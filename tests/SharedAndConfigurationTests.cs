@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Security.Cryptography;
+using System.Text;
 using DalnoMex.Configuration;
 using DalnoMex.Core.Objects;
 using DalnoMex.Shared.Enums;
@@ -67,6 +69,12 @@ namespace DalnoMex.Tests
 
             Assert.True(PasswordUtility.ComparePassword("secret", hash));
             Assert.False(PasswordUtility.ComparePassword("Secret", hash));
+            Assert.NotEqual(hash, PasswordUtility.HashPassword("secret"));
+            Assert.False(PasswordUtility.ComparePassword("s\u00e9cret", PasswordUtility.HashPassword("s\u00f9cret")));
+            using (var sha256 = SHA256.Create())
+            {
+                Assert.True(PasswordUtility.ComparePassword("secret", sha256.ComputeHash(Encoding.UTF8.GetBytes("secret"))));
+            }
         }
 
         [Fact]
