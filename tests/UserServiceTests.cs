@@ -38,7 +38,8 @@ namespace DalnoMex.Tests
             Assert.True(user.UserId > 0);
             Assert.Equal("system", user.Username);
             Assert.Null(user.Client);
-            Assert.True(PasswordUtility.ComparePassword("system", user.PasswordHash));
+            Assert.True(PasswordUtility.ComparePassword("tests-system-password", user.PasswordHash));
+            Assert.False(PasswordUtility.ComparePassword("system", user.PasswordHash));
             Assert.Equal(user.UserId, again.UserId);
             Assert.Equal(1, CountUsers("system"));
             var entry = Assert.Single(DatabaseFixture.AuditEventsFor("CreateUserEvent", user.UserId));

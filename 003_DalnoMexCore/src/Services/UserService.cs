@@ -4,6 +4,7 @@ using DalnoMex.Core.Objects;
 using DalnoMex.Data.Repository;
 using DalnoMex.Shared.Security;
 using System;
+using System.Configuration;
 
 namespace DalnoMex.Core.Services
 {
@@ -31,7 +32,8 @@ namespace DalnoMex.Core.Services
 
             IUser user = CoreContainer.ResolveNew<IUser>();
             user.Username = "system";
-            user.PasswordHash = PasswordUtility.HashPassword("system");
+            // The first password is the deployment's own, from the SystemUserPassword setting.
+            user.PasswordHash = PasswordUtility.HashPassword(ConfigurationManager.AppSettings["SystemUserPassword"]);
             // Expiry equals creation time, so the password counts as already due at creation.
             user.PasswordExpirationDate = DateTime.UtcNow;
             user.ActivateDate = DateTime.UtcNow;
