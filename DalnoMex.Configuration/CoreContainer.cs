@@ -21,18 +21,16 @@ namespace DalnoMex.Configuration {
 			// Takes the first entry of GetConstructors(); a type with no public constructor throws
 			// IndexOutOfRangeException here.
 			var ctor = type.GetConstructors()[0];
-			var paramets = ctor.GetParameters();
-			var recursivParams = new List<object>(paramets.Length);
+			var parameters = ctor.GetParameters();
+			var arguments = new List<object>(parameters.Length);
 
-			if(paramets.Length == 0)
+			if(parameters.Length == 0)
 				return Activator.CreateInstance(type);
 
-			foreach(var prm in paramets) {
-				var recParam = ResolveNew(prm.ParameterType);
-				recursivParams.Add(recParam);
+			foreach(var parameter in parameters) {
+				arguments.Add(ResolveNew(parameter.ParameterType));
 			}
-			var obj = ctor.Invoke(recursivParams.ToArray());
-			return obj;
+			return ctor.Invoke(arguments.ToArray());
 		}
 	}
 }
