@@ -65,9 +65,7 @@ namespace DalnoMex.Shared.Security
                 difference |= inputHash[x] ^ passwordHash[x];
             }
 
-            bool result = difference == 0;
-
-            return result;
+            return difference == 0;
         }
     }
 }
