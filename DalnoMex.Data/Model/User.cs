@@ -2,7 +2,7 @@ using System;
 
 namespace DalnoMex.Data.Model
 {
-    #region Contexts
+    #region Entities
     
     /// <summary>
     /// No Metadata Documentation available.

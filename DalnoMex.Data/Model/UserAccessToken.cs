@@ -1,6 +1,6 @@
 namespace DalnoMex.Data.Model
 {
-    #region Contexts
+    #region Entities
     
     /// <summary>
     /// No Metadata Documentation available.
