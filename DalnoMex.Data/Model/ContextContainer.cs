@@ -8,7 +8,7 @@ namespace DalnoMex.Data.Model
     {
         private static object _lock = new object();
         [System.ThreadStatic]
-        protected static DalnoMexModelContainer _context = null;
+        private static DalnoMexModelContainer _context = null;
 
         public static DalnoMexModelContainer Instance
         {
